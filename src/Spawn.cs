@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class Spawn : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.Transform[] Points;
+
+	public Spawn()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		// Runs before Start, so an unconnected client leaves before network instantiation is
+		// tried.
+		if (!PhotonNetwork.connected) UnityEngine.Application.LoadLevel("lobby");
+	}
+
+	public virtual void Start()
+	{
+		// The integer overload excludes the maximum, giving an index from 0 to Length-1.
+		UnityEngine.Transform transform = Points[UnityEngine.Random.Range(0, ((System.Array)Points).Length)];
+		PhotonNetwork.Instantiate("PhotonUnityChan", transform.position, transform.rotation, 0);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
