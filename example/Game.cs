@@ -14,7 +14,6 @@ public static class Game
 		Send("Awake");
 		Send("Start");
 	}
-	// "x y" clicks there, anything else does not.
 	public static void Frame(string click)
 	{
 		string[] xy = click.Split(' ');
@@ -24,7 +23,6 @@ public static class Game
 		Send("Update");
 		Send("OnGUI");
 	}
-	// By index: objects made meanwhile get it too.
 	static void Send(string message)
 	{
 		for (int i = 0; i < GameObject.scene.Count; i++) GameObject.scene[i].SendMessage(message);

@@ -73,8 +73,8 @@ public class PlayerController : UnityEngine.MonoBehaviour
 	[UnityEngine.RPC]
 	public virtual void Hit(int actor, UnityEngine.Vector3 pos)
 	{
-		// Damage runs only where this view's owner matches the actor number that was sent.
-		if (photonView.OwnerActorNr == actor)
+		// Damage runs only on the hit actor's client.
+		if (PhotonNetwork.player.ID == actor)
 		{
 			if ((bool)hitEffect) UnityEngine.Object.Instantiate(hitEffect, pos, ((UnityEngine.Component)this).transform.rotation);
 			Damage();

@@ -1,4 +1,4 @@
-// Stand-ins for Unity and its Photon client, which no registry serves.
+// Stand-ins for Unity and its Photon client.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -58,7 +58,7 @@ namespace UnityEngine
 		public Vector3 position, localPosition;
 		public Quaternion rotation, localRotation;
 	}
-	public record struct Vector3(float x, float y, float z = 0)
+	public record struct Vector3(float x, float y)
 	{
 		public static readonly Vector3 zero;
 		public override string ToString() => x + " " + y;
@@ -120,23 +120,30 @@ public enum PhotonTargets
 	All,
 	Others
 }
-// All clients share this one object.
+public record PhotonPlayer(int ID);
+// All clients share this object; an RPC to Others runs as its owner's client.
 public class PhotonView : Component
 {
 	public int OwnerActorNr;
-	public bool isMine => OwnerActorNr == PhotonNetwork.actorNr;
-	public void RPC(string methodName, PhotonTargets target, params object[] parameters) => gameObject.SendMessage(methodName, parameters);
+	public bool isMine => OwnerActorNr == PhotonNetwork.player.ID;
+	public void RPC(string methodName, PhotonTargets target, params object[] parameters)
+	{
+		PhotonPlayer sender = PhotonNetwork.player;
+		if (target == PhotonTargets.Others) PhotonNetwork.player = new(OwnerActorNr);
+		gameObject.SendMessage(methodName, parameters);
+		PhotonNetwork.player = sender;
+	}
 }
 public static class PhotonNetwork
 {
 	public static bool connected;
-	public const int actorNr = 1;
+	public static PhotonPlayer player = new(1);
 	public static Dictionary<string, GameObject> prefabs = new();
 	public static GameObject Instantiate(string prefabName, Vector3 position, Quaternion rotation, int group)
 	{
 		if (!connected) return null;
 		GameObject g = Object.Instantiate(prefabs[prefabName], position, rotation);
-		((PhotonView)g.GetComponent("PhotonView")).OwnerActorNr = actorNr;
+		((PhotonView)g.GetComponent("PhotonView")).OwnerActorNr = player.ID;
 		return g;
 	}
 	public static void LeaveRoom()

@@ -22,7 +22,7 @@ public class GameTests
 	public void ClicksHitOnlyTheOtherPlayerAndAHitForThisActorKillsThisOne()
 	{
 		GameObject mine = Player(true);
-		mine.SendMessage("Hit", 2, Vector3.zero);
+		Player(false).SendMessage("Hit", 2, Vector3.zero);
 		Game.Frame(mine.transform.position.ToString());
 		Assert.Null(GameObject.Find("HitEffect(Clone)"));
 		Game.Frame("40 200");
@@ -38,7 +38,7 @@ public class GameTests
 		Game.Frame("50 30");
 		Assert.Equal("lobby", Application.loadedLevelName);
 		Game.Load();
-		GameObject.Find("Main Camera").SendMessage("OnDisconnectedFromPhoton");
+		Camera.main.gameObject.SendMessage("OnDisconnectedFromPhoton");
 		Assert.Equal("lobby", Application.loadedLevelName);
 	}
 }
