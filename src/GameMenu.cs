@@ -9,7 +9,7 @@ public class GameMenu : UnityEngine.MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)5, (float)5, (float)100, (float)50), "部屋を抜ける")) PhotonNetwork.LeaveRoom();
+		if (UnityEngine.GUI.Button(new UnityEngine.Rect(5, 5, 100, 50), "部屋を抜ける")) PhotonNetwork.LeaveRoom();
 	}
 
 	/// <summary>

@@ -19,8 +19,8 @@ public class PlayerController : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		animator = (UnityEngine.Animator)((UnityEngine.Component)this).GetComponent("Animator");
-		photonView = (PhotonView)((UnityEngine.Component)this).GetComponent("PhotonView");
+		animator = (UnityEngine.Animator)GetComponent("Animator");
+		photonView = (PhotonView)GetComponent("PhotonView");
 		if (photonView.isMine)
 		{
 			walkCamPos = UnityEngine.GameObject.Find("WalkPos").transform;
@@ -36,16 +36,16 @@ public class PlayerController : UnityEngine.MonoBehaviour
 			UnityEngine.RaycastHit raycastHit = default(UnityEngine.RaycastHit);
 			// Only the owner reads clicks, and a hit must land on a collider tagged Player that is
 			// not this player's own collider.
-			if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition), out raycastHit) && ((UnityEngine.Component)raycastHit.collider).tag == "Player" && !((UnityEngine.Object)raycastHit.collider).Equals((object)((UnityEngine.Component)this).collider))
+			if (UnityEngine.Input.GetMouseButtonDown(0) && UnityEngine.Physics.Raycast(UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition), out raycastHit) && raycastHit.collider.tag == "Player" && !raycastHit.collider.Equals(collider))
 			{
-				PhotonView targetView = (PhotonView)((UnityEngine.Component)raycastHit.collider).GetComponent("PhotonView");
+				PhotonView targetView = (PhotonView)raycastHit.collider.GetComponent("PhotonView");
 				// Sent to Others only, so the shooter's own effect is spawned locally just below.
 				targetView.RPC("Hit", PhotonTargets.Others, new object[]
 				{
 					targetView.OwnerActorNr,
 					raycastHit.point
 				});
-				UnityEngine.Object.Instantiate(hitEffect, raycastHit.point, ((UnityEngine.Component)this).transform.rotation);
+				UnityEngine.Object.Instantiate(hitEffect, raycastHit.point, transform.rotation);
 			}
 			// Checked every frame, so the camera follows the Dead state both as it starts and as
 			// it ends.
@@ -65,9 +65,9 @@ public class PlayerController : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void ChangeCamera(UnityEngine.Transform cam)
 	{
-		((UnityEngine.Component)UnityEngine.Camera.main).transform.parent = cam;
-		((UnityEngine.Component)UnityEngine.Camera.main).transform.localPosition = UnityEngine.Vector3.zero;
-		((UnityEngine.Component)UnityEngine.Camera.main).transform.localRotation = UnityEngine.Quaternion.identity;
+		UnityEngine.Camera.main.transform.parent = cam;
+		UnityEngine.Camera.main.transform.localPosition = UnityEngine.Vector3.zero;
+		UnityEngine.Camera.main.transform.localRotation = UnityEngine.Quaternion.identity;
 	}
 
 	[UnityEngine.RPC]
@@ -76,7 +76,7 @@ public class PlayerController : UnityEngine.MonoBehaviour
 		// Damage runs only on the hit actor's client.
 		if (PhotonNetwork.player.ID == actor)
 		{
-			if ((bool)hitEffect) UnityEngine.Object.Instantiate(hitEffect, pos, ((UnityEngine.Component)this).transform.rotation);
+			if (hitEffect) UnityEngine.Object.Instantiate(hitEffect, pos, transform.rotation);
 			Damage();
 		}
 	}

@@ -19,7 +19,7 @@ public class Spawn : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		// The integer overload excludes the maximum, giving an index from 0 to Length-1.
-		UnityEngine.Transform transform = Points[UnityEngine.Random.Range(0, ((System.Array)Points).Length)];
+		UnityEngine.Transform transform = Points[UnityEngine.Random.Range(0, Points.Length)];
 		PhotonNetwork.Instantiate("PhotonUnityChan", transform.position, transform.rotation, 0);
 	}
 
