@@ -19,8 +19,8 @@ public class Spawn : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		// The integer overload excludes the maximum, giving an index from 0 to Length-1.
-		UnityEngine.Transform transform = Points[UnityEngine.Random.Range(0, Points.Length)];
-		PhotonNetwork.Instantiate("PhotonUnityChan", transform.position, transform.rotation, 0);
+		UnityEngine.Transform point = Points[UnityEngine.Random.Range(0, Points.Length)];
+		PhotonNetwork.Instantiate("PhotonUnityChan", point.position, point.rotation, 0);
 	}
 
 	public virtual void Main()
