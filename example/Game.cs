@@ -23,6 +23,7 @@ public static class Game
 		Send("Update");
 		Send("OnGUI");
 	}
+	// By index: objects made meanwhile get it too.
 	static void Send(string message)
 	{
 		for (int i = 0; i < GameObject.scene.Count; i++) GameObject.scene[i].SendMessage(message);
